@@ -11,6 +11,7 @@ check() # name, got, want
 }
 tool() { PROGRAMDATA=$1 mono "$root/001_Samples/src/Samples/bin/Debug/net48/CreateAppDataFolder.exe"; }
 demo=$root/002_part/src/bin/Debug/net48/Jolly_Phonics_for_the_Whiteboard_Demo.exe
+setup=$root/002_part/setup/bin/Debug/net48/Jolly_Phonics_for_the_Whiteboard_Setup.exe
 # Runs launcher $1 in folder $2, answers OK on the box titled $3; prints the exit code and "box" if it came.
 box()
 {
@@ -29,6 +30,10 @@ check "Demo starts Files' program" "$(cd stubs && mono "$demo")" "Jolly Phonics 
 mkdir -p "$t/empty" "$t/noexe/Files"
 check "Demo without Files" "$(box "$demo" "$t/empty" "Error launching Setup!")" "0 box"
 check "Demo, program missing" "$(box "$demo" "$t/noexe" "Error launching Demo!")" "0 box"
+
+check "Setup starts Files' program" "$(cd stubs && mono "$setup")" "Jolly Phonics for the Whiteboard Setup stand-in started in $root/stubs"
+check "Setup without Files" "$(box "$setup" "$t/empty" "Error launching Setup!")" "0 box"
+check "Setup, program missing" "$(box "$setup" "$t/noexe" "Error launching Setup!")" "0 box"
 
 echo "$pass passed, $fail failed"
 [ $fail = 0 ]
