@@ -9,9 +9,9 @@ check() # name, got, want
 {
     if [ "$2" = "$3" ]; then pass=$((pass + 1)); else fail=$((fail + 1)); echo "FAIL $1: got [$2], want [$3]"; fi
 }
-tool() { PROGRAMDATA=$1 mono "$root/001_Samples/src/Samples/bin/Debug/net48/CreateAppDataFolder.exe"; }
-demo=$root/002_part/src/bin/Debug/net48/Jolly_Phonics_for_the_Whiteboard_Demo.exe
-setup=$root/002_part/setup/bin/Debug/net48/Jolly_Phonics_for_the_Whiteboard_Setup.exe
+tool() { PROGRAMDATA=$1 mono "$root/src/Samples/bin/Debug/net48/CreateAppDataFolder.exe"; }
+demo=$root/src/Jolly_Phonics_for_the_Whiteboard_Demo/bin/Debug/net48/Jolly_Phonics_for_the_Whiteboard_Demo.exe
+setup=$root/src/Jolly_Phonics_for_the_Whiteboard_Setup/bin/Debug/net48/Jolly_Phonics_for_the_Whiteboard_Setup.exe
 # Runs launcher $1 in folder $2, answers OK on the box titled $3; prints the exit code and "box" if it came.
 box()
 {
