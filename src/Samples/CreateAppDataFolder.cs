@@ -14,7 +14,7 @@ public class CreateAppDataFolder
             {
                 Directory.CreateDirectory(appDataPath);
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 Console.Write ("Error: Could not create application data directory. Please ensure you are an admin user and try again.");
 	            Environment.Exit(0);
@@ -31,7 +31,7 @@ public class CreateAppDataFolder
 		                                         AccessControlType.Allow));
             dInfo.SetAccessControl(dSecurity);
         }
-        catch (Exception e2)
+        catch (Exception)
         {
             Console.Write ("Error: Could not set folder permissions for application data directory. Please ensure you are an admin user and try again.");
 	        Environment.Exit(0);
