@@ -19,7 +19,7 @@ public class SetupJMP
 
         string fileLocation = "Files";
         string exeName = @"\\Jolly Phonics for the Whiteboard Setup.exe";
-        string deletemeExeName = @"\Jolly Phonics for the Whiteboard Setup.exe";
+        string displayedExeName = @"\Jolly Phonics for the Whiteboard Setup.exe";
 
         if (Directory.Exists(fileLocation))
         {
@@ -30,14 +30,14 @@ public class SetupJMP
             }
             catch (Exception)
             {
-                if (MessageBox.Show("Unable to launch Setup. A file or folder may have been moved or is missing. " + fileLocation + deletemeExeName,
+                if (MessageBox.Show("Unable to launch Setup. A file or folder may have been moved or is missing. " + fileLocation + displayedExeName,
                     "Error launching Setup!", MessageBoxButtons.OK, MessageBoxIcon.Warning) == DialogResult.OK)
                 {
                     Environment.Exit(0);
                 }
             }
         }
-        else if (MessageBox.Show("The Files folder has been moved or is missing! " + fileLocation + deletemeExeName, "Error launching Setup!", MessageBoxButtons.OK, MessageBoxIcon.Warning) == DialogResult.OK)
+        else if (MessageBox.Show("The Files folder has been moved or is missing! " + fileLocation + displayedExeName, "Error launching Setup!", MessageBoxButtons.OK, MessageBoxIcon.Warning) == DialogResult.OK)
         {
                 Environment.Exit(0);
         }
@@ -51,7 +51,7 @@ public class SetupJPWBDemo
 
         string fileLocation = "Files";
         string exeName = @"\\Jolly Phonics for the Whiteboard Demo.exe";
-        string deletemeExeName = @"\Jolly Phonics for the Whiteboard Demo.exe";
+        string displayedExeName = @"\Jolly Phonics for the Whiteboard Demo.exe";
 
         if (Directory.Exists(fileLocation))
         {
@@ -62,14 +62,14 @@ public class SetupJPWBDemo
             }
             catch (Exception)
             {
-                if (MessageBox.Show("Unable to launch Demo. A file or folder may have been moved or is missing. " + fileLocation + deletemeExeName,
+                if (MessageBox.Show("Unable to launch Demo. A file or folder may have been moved or is missing. " + fileLocation + displayedExeName,
                     "Error launching Demo!", MessageBoxButtons.OK, MessageBoxIcon.Warning) == DialogResult.OK)
                 {
                     Environment.Exit(0);
                 }
             }
         }
-        else if (MessageBox.Show("The Files folder has been moved or is missing! " + fileLocation + deletemeExeName, "Error launching Setup!", MessageBoxButtons.OK, MessageBoxIcon.Warning) == DialogResult.OK)
+        else if (MessageBox.Show("The Files folder has been moved or is missing! " + fileLocation + displayedExeName, "Error launching Setup!", MessageBoxButtons.OK, MessageBoxIcon.Warning) == DialogResult.OK)
         {
             Environment.Exit(0);
         }
