@@ -12,12 +12,12 @@ check() # name, got, want
 tool() { PROGRAMDATA=$1 mono "$root/src/Samples/bin/Debug/net48/CreateAppDataFolder.exe"; }
 demo=$root/src/Jolly_Phonics_for_the_Whiteboard_Demo/bin/Debug/net48/Jolly_Phonics_for_the_Whiteboard_Demo.exe
 setup=$root/src/Jolly_Phonics_for_the_Whiteboard_Setup/bin/Debug/net48/Jolly_Phonics_for_the_Whiteboard_Setup.exe
-# Runs launcher $1 in folder $2, answers OK on the box titled $3; prints the exit code and "box" if it came.
+# Runs launcher $1 in folder $2, answers OK on the box titled $3 until it exits; prints the exit code and "box" if it came.
 box()
 {
     (cd "$2" && timeout 60 mono "$1") & local pid=$! w
     w=$(timeout 30 xdotool search --sync --name "^$3\$" | head -1)
-    [ -n "$w" ] && xdotool windowfocus --sync "$w" key Return
+    while [ -n "$w" ] && kill -0 $pid 2>/dev/null; do timeout 5 xdotool windowfocus --sync "$w" key Return 2>/dev/null; sleep 1; done
     wait $pid; echo "$? ${w:+box}"
 }
 
